@@ -192,6 +192,8 @@ namespace DTChart
 						switch ( axisLabelStyleX)
 						{
 							case AxisLabelStyleX.ShowLabels :
+							case AxisLabelStyleX.Normal :
+							case AxisLabelStyleX.Scrolled :
 								int xx = insideRect.Left + (int)(insideRect.Width * (values.GetX(i) - axisX.Min) /(axisX.Max - axisX.Min));
 								g.DrawString( legend[i], Font, textBrush, xx, insideRect.Bottom+5, sf);
 								break;

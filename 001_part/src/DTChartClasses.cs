@@ -313,9 +313,9 @@ namespace DTChart
 
 	#region Enumeratorss
 
-	public enum Gallery { Lines = 1, Bar, Area, Scatter, Pie }
+	public enum Gallery { Lines = 1, Bar, Area, Scatter, Pie, LineXY }
 	public enum MarkerShape { None, Rect }
-	public enum AxisLabelStyleX { None, ShowLabels, ShowValues }
+	public enum AxisLabelStyleX { None, ShowLabels, ShowValues, Normal, Scrolled }
 
 	#endregion
 }
