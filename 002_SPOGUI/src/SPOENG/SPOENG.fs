@@ -174,7 +174,7 @@ let SPOENG (dataFile: string, outputFile: string, chartFile: string, animationFi
     out "SPO - Tripping Operations Model"
     out ""
     out "Input data"
-    for name in names do out (sprintf "  %-6s %s" name (if name = "NT" then string NT else string p.[name]))
+    for name in names do out (sprintf "  %-6s %s" name (string p.[name]))
     out ""
     out "Well and string"
     out (sprintf "  Depth of the well L = H + HC            %10.2f m" L)
