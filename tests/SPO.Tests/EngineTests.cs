@@ -78,8 +78,7 @@ namespace SPO.Tests
         {
             var dir = TestData.NewFolder();
             File.WriteAllLines(Path.Combine(dir, "datafile.txt"), TestData.Lines(name, value));
-            var e = Assert.ThrowsAny<Exception>(() => SPOENG.SPOENG.SPOENG(Path.Combine(dir, "datafile.txt"),
-                Path.Combine(dir, "outputfile.txt"), Path.Combine(dir, "chartfile.csv"), Path.Combine(dir, "animation.csv")));
+            var e = Assert.ThrowsAny<Exception>(() => TestData.Engine(dir));
             Assert.Contains(name, e.Message);
             Assert.Equal(new[] { "datafile.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName));
         }

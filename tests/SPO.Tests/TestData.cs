@@ -45,9 +45,15 @@ namespace SPO.Tests
         {
             var dir = NewFolder();
             File.WriteAllLines(Path.Combine(dir, "datafile.txt"), Lines(nameValuePairs));
+            Engine(dir);
+            return dir;
+        }
+
+        /// <summary>Runs the engine on the data file of the folder, writing its results beside it.</summary>
+        public static void Engine(string dir)
+        {
             SPOENG.SPOENG.SPOENG(Path.Combine(dir, "datafile.txt"), Path.Combine(dir, "outputfile.txt"),
                                  Path.Combine(dir, "chartfile.csv"), Path.Combine(dir, "animation.csv"));
-            return dir;
         }
 
         public static T Field<T>(object owner, string name)
