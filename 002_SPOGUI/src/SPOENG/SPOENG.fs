@@ -85,17 +85,13 @@ let SPOENG (dataFile: string, outputFile: string, chartFile: string, animationFi
                     else (3.0 * XN + 1.0) / (4.0 * XN) * 8.0 * abs u / h
         4.0 * XK / h * Math.Pow(shear, XN) * float (sign u)
 
-    // Movement of the string, downward positive
-    let speed t =
-        if t < T1 then UTM * t / T1
-        elif t < T1 + T2 then UTM
-        elif t < 2.0 * T1 + T2 then UTM * (1.0 - (t - T1 - T2) / T1)
-        else 0.0
-    let phase t =
-        if t < T1 then "acceleration"
-        elif t < T1 + T2 then "constant speed"
-        elif t < 2.0 * T1 + T2 then "deceleration"
-        else "rest"
+    // Movement of the string, downward positive, and the name of its phase
+    let motion t =
+        if t < T1 then UTM * t / T1, "acceleration"
+        elif t < T1 + T2 then UTM, "constant speed"
+        elif t < 2.0 * T1 + T2 then UTM * (1.0 - (t - T1 - T2) / T1), "deceleration"
+        else 0.0, "rest"
+    let speed t = fst (motion t)
 
     // The bit's cell gains the UBT's volume, the cell at the top of the UBT loses its shoulder's
     let bitCell = n1 - 1
@@ -150,7 +146,7 @@ let SPOENG (dataFile: string, outputFile: string, chartFile: string, animationFi
         line chart (num t + "," + num (speed t))
         for i in 0 .. N - 1 do line chart (num (pressureAt (depth i)))
         line animation (num t)
-        line animation (phase t)
+        line animation (snd (motion t))
         line animation (string (N + 2))
         for i in 0 .. N do
             let z = depth i
