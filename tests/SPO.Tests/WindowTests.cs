@@ -59,6 +59,37 @@ namespace SPO.Tests
         }
 
         [Fact]
+        public void AnimationButtonsWaitWhileThereAreNoFrames()
+        {
+            File.WriteAllLines("datafile.txt", TestData.Lines());
+            File.WriteAllText("outputfile.txt", "");
+            File.WriteAllLines("chartfile.csv", new[] { "1,0,0,1", "0,0", "0" });
+            // animation.csv is missing: the window says so, and the OK of its message box is pressed
+            int boxes = 0;
+            var ok = new Timer { Interval = 100 };
+            ok.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms)
+                    if (box.GetType().Name == "MessageBoxForm") { boxes++; box.Close(); break; }
+            };
+            ok.Start();
+            form = new MainFormSPO();
+            ok.Stop();
+            Assert.Equal(1, boxes);
+            form.Show();
+            Application.DoEvents();
+
+            Click("btnNextFrame");
+            Click("btnPreviousFrame");
+            Click("btnPlayAnimation");
+            var clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < 1.5)
+                Application.DoEvents();
+            Assert.False(Part<Timer>("timerAnimation").Enabled);
+            Assert.Equal(0, Part<int>("idxCurrFrame"));
+        }
+
+        [Fact]
         public void RunComputesAndFillsTheTabs()
         {
             File.WriteAllLines("datafile.txt", TestData.Lines("NT", "2"));

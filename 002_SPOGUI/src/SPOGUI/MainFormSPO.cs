@@ -347,11 +347,13 @@ namespace SPOGUI
   
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (idxCurrFrame == animation.frames.Count - 1)
+            if (idxCurrFrame >= animation.frames.Count - 1)
                 timerAnimation.Enabled = false;
             else
                 idxCurrFrame++;
 
+            if (animation.frames.Count == 0)
+                return;
             drawAnimationFrame();
             dtChartAnimation.Refresh();
         }
@@ -362,6 +364,8 @@ namespace SPOGUI
             if (idxCurrFrame != 0)
                 idxCurrFrame--;
 
+            if (animation.frames.Count == 0)
+                return;
             drawAnimationFrame();
             dtChartAnimation.Refresh();
         }
