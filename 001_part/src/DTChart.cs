@@ -57,8 +57,8 @@ namespace DTChart
 
 			// Find size of Y2 axis that contains min and max in an small as possible space
 
-			float extraW2Min = axisY2Present ? g.MeasureString( values.MinY.ToString( axisY2.Format).Trim(), Font).Width : 0;
-			float extraW2Max = axisY2Present ? g.MeasureString( values.MaxY.ToString( axisY2.Format).Trim(), Font).Width : 0;
+			float extraW2Min = axisY2Present ? g.MeasureString( axisY2.Min.ToString( axisY2.Format).Trim(), Font).Width : 0;
+			float extraW2Max = axisY2Present ? g.MeasureString( axisY2.Max.ToString( axisY2.Format).Trim(), Font).Width : 0;
 			int rightNoY2Axis = (int)Math.Max(Math.Max(extraW2Min + 10 + Font.Height, extraW2Max + 10 + Font.Height), Width/20);
 
 			// Find size of series legend text
@@ -278,18 +278,18 @@ namespace DTChart
 		private void drawY2Axis( Graphics g, ref Rectangle insideRect, Brush textBrush)
 		{
 			// Draw heavy Y axis
-			if ( axisY.Visible)
+			if ( axisY2.Visible)
 			{
-				using ( Pen pen = new Pen( axisY.LineStyle.Color, axisY.LineStyle.Width))
+				using ( Pen pen = new Pen( axisY2.LineStyle.Color, axisY2.LineStyle.Width))
 				{
-					g.DrawLine( pen, insideRect.Left, insideRect.Bottom, insideRect.Left, insideRect.Top);
+					g.DrawLine( pen, insideRect.Right, insideRect.Bottom, insideRect.Right, insideRect.Top);
 				}
 			}
 
 			// Draw horizontal gridlines
-			if ( axisY.Gridlines)
+			if ( axisY2.Gridlines)
 			{
-				using ( Pen pen = new Pen( axisY.GridLineStyle.Color, axisY.GridLineStyle.Width))
+				using ( Pen pen = new Pen( axisY2.GridLineStyle.Color, axisY2.GridLineStyle.Width))
 				{
 					g.DrawLine( pen, insideRect.Left, insideRect.Top + insideRect.Height/4, insideRect.Right, insideRect.Top + insideRect.Height/4);
 					g.DrawLine( pen, insideRect.Left, insideRect.Top + insideRect.Height/2, insideRect.Right, insideRect.Top + insideRect.Height/2);
@@ -299,23 +299,23 @@ namespace DTChart
 
 			// Add alternate values on the side:
 			StringFormat sf = new StringFormat();
-			Rectangle rectY = new Rectangle( 0, 0, (insideRect.Left-5), Font.Height);
-			sf.Alignment = StringAlignment.Far;
+			Rectangle rectY = new Rectangle( insideRect.Right+5, 0, (Width-insideRect.Right-5), Font.Height);
+			sf.Alignment = StringAlignment.Near;
 			for ( int i = 0; i < 5; i++)
 			{
-				double val = axisY.Min + (axisY.Max-axisY.Min)*(4-i)/4;
+				double val = axisY2.Min + (axisY2.Max-axisY2.Min)*(4-i)/4;
 				rectY.Y = insideRect.Top + insideRect.Height*i/4 - Font.Height/2;
-				g.DrawString( val.ToString( axisY.Format), Font, textBrush, rectY, sf);
+				g.DrawString( val.ToString( axisY2.Format), Font, textBrush, rectY, sf);
 			}
 
-			// Add Y axis title at the left
+			// Add Y2 axis title at the right
 
-			if ( axisY.Title != "" )
+			if ( axisY2.Title != "" )
 			{
-				g.TranslateTransform( 0, insideRect.Y + insideRect.Height/2);
+				g.TranslateTransform( Width - Font.Height, insideRect.Y + insideRect.Height/2);
 				g.RotateTransform( -90);
 				sf.Alignment = StringAlignment.Center;
-				g.DrawString( axisY.Title, Font, textBrush, 0, 0, sf);
+				g.DrawString( axisY2.Title, Font, textBrush, 0, 0, sf);
 				g.ResetTransform();
 			}
 		}

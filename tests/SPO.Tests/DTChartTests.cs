@@ -56,7 +56,7 @@ namespace SPO.Tests
             Assert.Throws<DTChartException>(() => chart.Value.SetY(0, 0, 1));
         }
 
-        static Bitmap Paint(AxisLabelStyleX labels)
+        static Bitmap Paint(AxisLabelStyleX labels, System.Action<DTChart.DTChart> setup = null)
         {
             var chart = new DTChart.DTChart { Width = 400, Height = 300 };
             chart.OpenData(2, 3);
@@ -73,6 +73,7 @@ namespace SPO.Tests
             chart.Gallery = Gallery.LineXY;
             chart.AxisLabelStyleX = labels;
             chart.AxisX.Title = "";
+            setup?.Invoke(chart);
 
             var bitmap = new Bitmap(chart.Width, chart.Height);
             chart.DrawToBitmap(bitmap, new Rectangle(0, 0, chart.Width, chart.Height));
@@ -99,6 +100,22 @@ namespace SPO.Tests
                 int bottom = scrolled.Height - 1, top = bottom - 30;
                 System.Func<Color, bool> text = c => c.R < 80 && c.G < 80 && c.B < 80;
                 Assert.True(Count(scrolled, top, bottom, text) > Count(none, top, bottom, text) + 10);
+            }
+        }
+
+        [Fact]
+        public void PaintDrawsTheSecondYAxisAtTheRight()
+        {
+            System.Action<DTChart.DTChart> y2 = c => { c.ShowSeriesLegend = false; c.AxisY2Present = true; c.AxisY2.Max = 100; c.AxisY2.Format = "F0"; };
+            using (var with = Paint(AxisLabelStyleX.None, y2))
+            using (var without = Paint(AxisLabelStyleX.None, c => c.ShowSeriesLegend = false))
+            {
+                // its labels and title stand right of the plot area, in the text colour
+                var right = new Rectangle(with.Width - 45, 0, 43, with.Height);
+                System.Func<Color, bool> text = c => c.R < 80 && c.G < 80 && c.B < 80;
+                using (var withRight = with.Clone(right, with.PixelFormat))
+                using (var withoutRight = without.Clone(right, without.PixelFormat))
+                    Assert.True(Count(withRight, 0, right.Height, text) > Count(withoutRight, 0, right.Height, text) + 50);
             }
         }
     }
