@@ -116,10 +116,10 @@ namespace SPOGUI
             readLine(lines[19], textGL);
         }
 
-        private void readLine(string s, TextBox textH)
+        private void readLine(string s, TextBox textBox)
         {
             var toks = s.Split(' ');
-            textH.Text = toks[1];
+            textBox.Text = toks[1];
         }
 
         private void writeDataFile()
