@@ -98,7 +98,7 @@ namespace SPOGUI
             // timerAnimation
             // 
             this.timerAnimation.Interval = 1000;
-            this.timerAnimation.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerAnimation.Tick += new System.EventHandler(this.timerAnimation_Tick);
             // 
             // splitContainer1
             // 

@@ -345,7 +345,7 @@ namespace SPOGUI
         }
 
   
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerAnimation_Tick(object sender, EventArgs e)
         {
             if (idxCurrFrame >= animation.frames.Count - 1)
                 timerAnimation.Enabled = false;
@@ -383,7 +383,7 @@ namespace SPOGUI
         private void btnNextFrame_Click(object sender, EventArgs e)
         {
             timerAnimation.Enabled = false;
-            timer1_Tick(sender, e);
+            timerAnimation_Tick(sender, e);
         }
 
         private void cmbChartDepth_SelectedIndexChanged(object sender, EventArgs e)
