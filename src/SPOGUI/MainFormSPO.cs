@@ -42,7 +42,7 @@ namespace SPOGUI
                 Cursor.Current = Cursors.Default; 
             }
 
-            tabControl1.SelectTab(1);
+            tabControl1.SelectTab(tabPageOutput);
             drawChart();  
 
         }
