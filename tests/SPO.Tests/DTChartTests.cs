@@ -80,6 +80,9 @@ namespace SPO.Tests
             return bitmap;
         }
 
+        // the text colour: dark pixels
+        static readonly System.Func<Color, bool> text = c => c.R < 80 && c.G < 80 && c.B < 80;
+
         static int Count(Bitmap bitmap, int top, int bottom, System.Func<Color, bool> match)
         {
             int n = 0;
@@ -98,7 +101,6 @@ namespace SPO.Tests
                 Assert.True(Count(scrolled, 0, scrolled.Height, c => c.R > 200 && c.G < 60 && c.B < 60) > 50);
                 // the labels stand below the plot area, in the text colour
                 int bottom = scrolled.Height - 1, top = bottom - 30;
-                System.Func<Color, bool> text = c => c.R < 80 && c.G < 80 && c.B < 80;
                 Assert.True(Count(scrolled, top, bottom, text) > Count(none, top, bottom, text) + 10);
             }
         }
@@ -112,7 +114,6 @@ namespace SPO.Tests
             {
                 // its labels and title stand right of the plot area, in the text colour
                 var right = new Rectangle(with.Width - 45, 0, 43, with.Height);
-                System.Func<Color, bool> text = c => c.R < 80 && c.G < 80 && c.B < 80;
                 using (var withRight = with.Clone(right, with.PixelFormat))
                 using (var withoutRight = without.Clone(right, without.PixelFormat))
                     Assert.True(Count(withRight, 0, right.Height, text) > Count(withoutRight, 0, right.Height, text) + 50);
